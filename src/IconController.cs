@@ -1,0 +1,7 @@
+namespace DrawIn
+{
+    public class IconController
+    {
+        public enum ICONSTATE { RIGHT, WRONG }
+    }
+}

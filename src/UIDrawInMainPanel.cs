@@ -1,0 +1,6 @@
+namespace DrawIn
+{
+    public class UIDrawInMainPanel : UIBasePanel
+    {
+    }
+}

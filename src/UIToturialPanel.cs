@@ -1,0 +1,6 @@
+namespace DrawIn
+{
+    public class UIToturialPanel : UIBasePanel
+    {
+    }
+}
