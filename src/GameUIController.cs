@@ -86,8 +86,8 @@ namespace DrawIn
         /// </summary>
         public void ShowMainUIPanel()
         {
-            Transform maintPanel = ResourceHelper.LoadUI(UI_MAIN_PANEL, _uiCanvaRoot);
-            UIDrawInMainPanel panel = maintPanel.GetComponent<UIDrawInMainPanel>();
+            Transform mainPanel = ResourceHelper.LoadUI(UI_MAIN_PANEL, _uiCanvaRoot);
+            UIDrawInMainPanel panel = mainPanel.GetComponent<UIDrawInMainPanel>();
             panel.Init();
         }
 
