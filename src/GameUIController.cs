@@ -111,9 +111,9 @@ namespace DrawIn
         }
 
 
-        public void SetGamePanelButtonEnable(bool b)
+        public void SetGamePanelButtonEnable(bool enable)
         {
-            _UIGamePanel.SetButtonEnable(b);
+            _UIGamePanel.SetButtonEnable(enable);
         }
 
         public void PlayGamePanelAnimation(IconController.ICONSTATE state)

@@ -15,11 +15,11 @@ namespace DrawIn
             transform.Find("ResultImage").GetComponent<RawImage>().texture = texture;
         }
 
-        public void SetButtonEnable(bool b)
+        public void SetButtonEnable(bool enable)
         {
             foreach (Button button in GetComponentsInChildren<Button>())
             {
-                button.interactable = b;
+                button.interactable = enable;
             }
         }
 
